@@ -99,7 +99,7 @@ m_Button16 = (IButton)value.getScriptGraphicObjectByName("Button16");
 			string[] parts={screenTagExpr};
 			if(screenTagExpr.Contains('.'))
 			    parts = screenTagExpr.Split('.');
-			string l_name = getScreenTag(parts[0].Replace('#'.ToString(),""))._Name.Split('/').Last();
+			string l_name = getScreenTag(parts[0].Replace("#",""))._Name.Split('/').Last();
 			for(int i=1;i<parts.Length;i++)
 			    l_name = l_name +"." + parts[i];
 			return ScreenTagItem.NormalizeRuntimeCall(l_name);
